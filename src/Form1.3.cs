@@ -9,6 +9,16 @@ namespace GatherPC
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
+		// The thread of the last "Gather Checked" scan, so that the form stays responsive
+		// while the checked categories are read.
+		internal Thread gatherThread;
+
+		private void button_GatherChecked_Click(object sender, System.EventArgs e)
+		{
+			gatherThread = new Thread(new ParameterizedThreadStart(GatherPCInfomation));
+			gatherThread.Start(textIP.Text);
+		}
+
 		/// <summary>
 		/// Adds rows to the PCINFOMATIONS table, one per property per WMI instance, for each
 		/// category ticked in checkedListBox1. IP_ADDRESS must not be null even for a local scan,
