@@ -940,10 +940,6 @@ namespace GatherPC
 				// for its base type.
 				textBox_Status.Text="Error: "+ex;
 			}
-			finally
-			{
-				textBox_Status.Text="Error ";
-			}
 
 		}
         

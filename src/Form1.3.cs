@@ -1103,10 +1103,6 @@ namespace GatherPC
 				// base type. Every exception type caught above derives from Exception.
 				textBox_Status.Text="Error: " + ex;
 			}
-			finally
-			{
-				textBox_Status.Text="Error ";
-			}
 		}
 	}
 }

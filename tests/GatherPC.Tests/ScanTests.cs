@@ -172,6 +172,7 @@ Version=19.00
             Assert.Equal(new object[] { "Wi-Fi" }, Values("NIC Information", "00000002 Name"));
             Assert.Equal(new object[] { DBNull.Value }, Values("Video Information", "AdapterRAM"));
             Assert.True(form.dataGrid1.Enabled);
+            Assert.Equal("", form.textBox_Status.Text);
         }
 
         [Fact]
@@ -199,6 +200,32 @@ Version=19.00
             Assert.Equal(new object[] { "2.4 GHz" }, Values("Processor Information", "MaxClockSpeed"));
             Assert.Equal(new object[] { "800 MHz" }, Values("Processor Information", "CurrentClockSpeed"));
             Assert.Equal(new object[] { "Desktop", "Unknown" }, Values("Enclosure Information", "ChassisTypes"));
+        }
+
+        [Fact]
+        public void StatusLineIsClearedByAGoodScanAndShowsTheErrorThatStoppedABadOne()
+        {
+            Host("localhost", Machine);
+            GatherChecked(2);
+            Assert.Equal("", form.textBox_Status.Text);
+            int rows = Rows().Length;
+
+            form.radioRemote.Checked = true;
+            form.textIP.Text = "nowhere";
+            form.button_GatherAll.PerformClick();
+            Assert.StartsWith("Error: ", form.textBox_Status.Text);
+            Assert.Contains("The RPC server is unavailable", form.textBox_Status.Text);
+            form.textBox_Status.Text = "";
+            GatherChecked();
+            Assert.StartsWith("Error: ", form.textBox_Status.Text);
+            Assert.Contains("The RPC server is unavailable", form.textBox_Status.Text);
+            Assert.Equal(rows, Rows().Length);
+
+            form.radioMachine.Checked = true;
+            form.textUserID.Text = "admin";
+            form.button_GatherAll.PerformClick();
+            Assert.StartsWith("Error: System.Management.ManagementException: User credentials cannot be used for local connections",
+                form.textBox_Status.Text);
         }
 
         [Fact]
