@@ -72,13 +72,13 @@ namespace System.Management
                 if (equals < 1 || instance == null)
                     throw new FormatException(file + ": " + line);
                 string value = text.Substring(equals + 1);
+                object property = value;
                 if (value.Length == 0)
-                    instance.Properties.Add(text.Substring(0, equals), null);
+                    property = null;
                 else if (value.StartsWith("{") && value.EndsWith("}"))
-                    instance.Properties.Add(text.Substring(0, equals), Array.ConvertAll(
-                        value.Trim('{', '}').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries), ushort.Parse));
-                else
-                    instance.Properties.Add(text.Substring(0, equals), value);
+                    property = Array.ConvertAll(
+                        value.Trim('{', '}').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries), ushort.Parse);
+                instance.Properties.Add(text.Substring(0, equals), property);
             }
             return instances;
         }
