@@ -70,8 +70,8 @@ namespace GatherPC
 			myManagementObjectSearcher= new ManagementObjectSearcher(myManagementScope,myObjectQuery);
 			// The scope is not connected explicitly. The first Get below connects it, so an
 			// unreachable host, a denied access or bad credentials are raised inside this try. Any
-			// exception ends the scan at that point: the sections after it are skipped, and rows
-			// already added stay in the table.
+			// exception, but a missing memory configuration class, ends the scan at that point: the
+			// sections after it are skipped, and rows already added stay in the table.
 			try
 			{
 				// Get runs the query, and rows come from enumerating the collection it returns.
@@ -528,7 +528,7 @@ namespace GatherPC
 					myDataRow["IP_ADDRESS"]=dllhost.ToString();
 					myDataRow["CATEGORY1"]="Processor Information";
 					myDataRow["CATEGORY2"]="L2CacheSize";
-					myDataRow["SCAN_VALUE"]=formatSize(long.Parse(myManagementObject["L2CacheSize"].ToString()),false);
+					myDataRow["SCAN_VALUE"]=myManagementObject["L2CacheSize"]==null ? null : formatSize(long.Parse(myManagementObject["L2CacheSize"].ToString()),false);
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);
 				}
 
@@ -592,6 +592,10 @@ namespace GatherPC
 					"SELECT * FROM Win32_LogicalMemoryConfiguration");
 				//Create our Management Object Searcher and pass it the ManagementScope and ObjectQuery
 				myManagementObjectSearcher= new ManagementObjectSearcher(myManagementScope,myObjectQuery);
+				// Windows Vista and later no longer have this class: the query then fails as an
+				// invalid class, the section adds nothing and the scan goes on.
+				try
+				{
 				myCollectionObject=myManagementObjectSearcher.Get();
 				foreach( ManagementObject myManagementObject in myCollectionObject)
 				{
@@ -621,6 +625,12 @@ namespace GatherPC
 					myDataRow["SCAN_VALUE"]=formatSize(long.Parse(myManagementObject["TotalPhysicalMemory"].ToString()),true);
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);
 
+				}
+				}
+				catch(ManagementException mex)
+				{
+					if(mex.ErrorCode!=ManagementStatus.InvalidClass)
+						throw;
 				}
 
 				////////////////////////////////////////////////
@@ -758,7 +768,7 @@ namespace GatherPC
 					myDataRow["IP_ADDRESS"]=dllhost.ToString();
 					myDataRow["CATEGORY1"]="Disk Information";
 					myDataRow["CATEGORY2"]="Size";
-					myDataRow["SCAN_VALUE"]=formatSize(long.Parse(myManagementObject["Size"].ToString()),false);;
+					myDataRow["SCAN_VALUE"]=myManagementObject["Size"]==null ? null : formatSize(long.Parse(myManagementObject["Size"].ToString()),false);;
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);				
 				}
 

@@ -352,7 +352,7 @@ namespace GatherPC
 								_tempDataRow1["IP_ADDRESS"]=MachineName.ToString();
 								_tempDataRow1["CATEGORY1"]="Processor Information";
 								_tempDataRow1["CATEGORY2"]="L2CacheSize";
-								_tempDataRow1["SCAN_VALUE"]=formatSize(long.Parse(queryResult["L2CacheSize"].ToString()),false);
+								_tempDataRow1["SCAN_VALUE"]=queryResult["L2CacheSize"]==null ? null : formatSize(long.Parse(queryResult["L2CacheSize"].ToString()),false);
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
 							}
 							textBox_Status.Text="";
@@ -451,6 +451,10 @@ namespace GatherPC
 							// Create the searcher.
 							searcher = new ManagementObjectSearcher(scope, query);
 
+							// Windows Vista and later no longer have this class: the query then
+							// fails as an invalid class and the category adds nothing.
+							try
+							{
 							queryResults = searcher.Get();
 
 							foreach (ManagementObject queryResult in queryResults)
@@ -480,6 +484,12 @@ namespace GatherPC
 								_tempDataRow1["CATEGORY2"]="TotalPhysicalMemory";
 								_tempDataRow1["SCAN_VALUE"]=formatSize(long.Parse(queryResult["TotalPhysicalMemory"].ToString()),true);
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
+							}
+							}
+							catch (ManagementException mex)
+							{
+								if (mex.ErrorCode != ManagementStatus.InvalidClass)
+									throw;
 							}
 							textBox_Status.Text="";
 							dataGrid1.Enabled=true;
@@ -650,7 +660,7 @@ namespace GatherPC
 								_tempDataRow1["IP_ADDRESS"]=MachineName.ToString();
 								_tempDataRow1["CATEGORY1"]="Disk Information";
 								_tempDataRow1["CATEGORY2"]="Size";
-								_tempDataRow1["SCAN_VALUE"]=formatSize(long.Parse(queryResult["Size"].ToString()),false);
+								_tempDataRow1["SCAN_VALUE"]=queryResult["Size"]==null ? null : formatSize(long.Parse(queryResult["Size"].ToString()),false);
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
 							}
 							textBox_Status.Text="";
@@ -1077,8 +1087,9 @@ namespace GatherPC
 			}
 			catch (System.Runtime.InteropServices.InvalidComObjectException icoe)
 			{
-				// Any exception stops the loop at the failing category. The text shown is the
-				// exception's full ToString(), including the stack trace.
+				// Any exception, but a missing memory configuration class, stops the loop at the
+				// failing category. The text shown is the exception's full ToString(), including
+				// the stack trace.
 				textBox_Status.Text="Error: " + icoe;
 			}	
 			catch (System.Runtime.InteropServices.COMException cex)

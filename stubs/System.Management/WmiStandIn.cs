@@ -3,7 +3,8 @@
 // "SELECT * FROM <class>" from a text file for the host, <host>.wmi, in the folder that the
 // environment variable WMI_STANDIN_DIR names. In that file a line [ClassName] starts an instance,
 // Name=value sets a property to that text, Name= to null and Name={3,9} to a ushort[]; blank lines
-// and lines starting with # are skipped. It does no sign-in: credentials are taken as given.
+// and lines starting with # are skipped. A class that no instance in the file has is, as on a
+// Windows that lacks it, an invalid class. It does no sign-in: credentials are taken as given.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -115,8 +116,11 @@ namespace System.Management
             this.instances = instances;
         }
 
+        // As with WMI, a class the host lacks fails when the results are read, not at Get.
         public IEnumerator GetEnumerator()
         {
+            if (instances.Count == 0)
+                throw new ManagementException("Invalid class", ManagementStatus.InvalidClass);
             return instances.GetEnumerator();
         }
     }
@@ -171,10 +175,19 @@ namespace System.Management
         public object Value { get; }
     }
 
+    public enum ManagementStatus
+    {
+        Failed = unchecked((int)0x80041001),
+        InvalidClass = unchecked((int)0x80041010)
+    }
+
     public class ManagementException : SystemException
     {
-        public ManagementException(string message) : base(message)
+        public ManagementException(string message, ManagementStatus errorCode = ManagementStatus.Failed) : base(message)
         {
+            ErrorCode = errorCode;
         }
+
+        public ManagementStatus ErrorCode { get; }
     }
 }

@@ -175,6 +175,30 @@ Version=19.00
             Assert.Equal("", form.textBox_Status.Text);
         }
 
+        // A newer Windows has no Win32_LogicalMemoryConfiguration, and a virtual processor or a
+        // drive with no media reports no L2CacheSize or Size: both scans go on past them.
+        [Fact]
+        public void BothScansGoOnPastWhatANewerMachineLacks()
+        {
+            int memory = Machine.IndexOf("[Win32_LogicalMemoryConfiguration]");
+            Host("localhost", Machine.Remove(memory, Machine.IndexOf("[Win32_NetworkConnection]") - memory)
+                .Replace("L2CacheSize=1536", "L2CacheSize=").Replace("Size=536870912000", "Size="));
+
+            form.button_GatherAll.PerformClick();
+            Assert.Equal(new[] { "System Infomation", "Computer Infomation", "Enclosure Information",
+                "Processor Information", "BIOS Information", "Time Zone Information", "Network Connection",
+                "Video Information", "Disk Information", "NIC Information", "Printer Information",
+                "Software Information" }, Categories());
+            Assert.Equal("", form.textBox_Status.Text);
+
+            form.ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Clear();
+            GatherChecked(2, 5, 8, 9);
+            Assert.Equal(new[] { "Processor Information", "Disk Information", "NIC Information" }, Categories());
+            Assert.Equal("", form.textBox_Status.Text);
+            Assert.Equal(new object[] { DBNull.Value }, Values("Processor Information", "L2CacheSize"));
+            Assert.Equal(new object[] { DBNull.Value }, Values("Disk Information", "Size"));
+        }
+
         [Fact]
         public void GatherAllReadsARemoteHostUnderItsName()
         {
