@@ -32,8 +32,8 @@ namespace GatherPC
 			// together.
 			DateTime DT_MACHINESCAN= System.DateTime.Now;
 
-			ManagementObjectSearcher searcher;
-			ManagementObjectCollection queryResults;
+			ManagementObjectSearcher searcher = null;
+			ManagementObjectCollection queryResults = null;
 			ObjectQuery query;
 
 			// This name, not the argument, goes into the IP_ADDRESS column. A local scan is
@@ -1076,6 +1076,10 @@ namespace GatherPC
 							}
 							break;
 					}
+					// Each category's searcher and results hold WMI enumerators; they are
+					// released here, before the next category replaces them.
+					queryResults.Dispose();
+					searcher.Dispose();
 				}
 				}
 				finally

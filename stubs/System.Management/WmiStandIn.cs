@@ -85,7 +85,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         readonly ManagementScope scope;
         readonly ObjectQuery query;
@@ -105,9 +105,14 @@ namespace System.Management
             return new ManagementObjectCollection(instances.FindAll(
                 instance => instance.ClassName.Equals(match.Groups[1].Value, StringComparison.OrdinalIgnoreCase)));
         }
+
+        // The stand-in holds no WMI enumerator, so its searcher and results have nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         readonly List<ManagementObject> instances;
 
@@ -122,6 +127,10 @@ namespace System.Management
             if (instances.Count == 0)
                 throw new ManagementException("Invalid class", ManagementStatus.InvalidClass);
             return instances.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 
