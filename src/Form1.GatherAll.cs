@@ -22,23 +22,23 @@ namespace GatherPC
 			ObjectQuery myObjectQuery;
 			// Holds the target exactly as it goes into the WMI path and into IP_ADDRESS:
 			// "localhost" or whatever was typed, name or address. No lookup is done on it.
-			String dllhost="";				
+			String MachineName="";				
 			ConnectionOptions myConnOptions = new ConnectionOptions();
 			// In local mode textIP is ignored entirely.
 			if (radioMachine.Checked)
 			{
 				// Builds the path \\localhost\root\cimv2, and "localhost" is what IP_ADDRESS
 				// records for local scans.
-				dllhost="localhost";
+				MachineName="localhost";
 			}
 			else
 			{
-				dllhost=textIP.Text;
+				MachineName=textIP.Text;
 			}
                    
 			// Only blank or whitespace-only input is refused here. Any other text is passed on,
 			// and a host that cannot be reached only shows up when the first query runs.
-			if(dllhost.Trim().Length==0)
+			if(MachineName.Trim().Length==0)
 			{
 				// On this path no scope is built and no rows are added.
 				MessageBox.Show("Must enter machine IP address or name.1");
@@ -60,7 +60,7 @@ namespace GatherPC
                                       
 			///root\cimv2
 			ManagementScope myManagementScope= new ManagementScope
-					("\\\\" + dllhost + "\\root\\cimv2",myConnOptions); 
+					("\\\\" + MachineName + "\\root\\cimv2",myConnOptions); 
 			///////////////////////////////////////////////////
 			textBox_Status.Text="Getting System Information";
 			//Define our query
@@ -87,7 +87,7 @@ namespace GatherPC
 					// second scan appends its rows beside the first.
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="System Infomation";
 					myDataRow["CATEGORY2"]="Caption";
 					// Indexing a ManagementObject with a property name its class lacks throws a
@@ -98,7 +98,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="System Infomation";
 					myDataRow["CATEGORY2"]="Version";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Version"];
@@ -106,7 +106,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="System Infomation";
 					myDataRow["CATEGORY2"]="Manufacturer";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Manufacturer"];
@@ -114,7 +114,7 @@ namespace GatherPC
 					
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="System Infomation";
 					// WMI property names are not case-sensitive, so "csname" matches CSName. The
 					// same holds for "model", "totalphysicalmemory" and "version" below. CATEGORY2
@@ -125,7 +125,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="System Infomation";
 					myDataRow["CATEGORY2"]="WindowsDirectory";
 					myDataRow["SCAN_VALUE"]=myManagementObject["WindowsDirectory"];
@@ -133,7 +133,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="System Infomation";
 					myDataRow["CATEGORY2"]="SerialNumber";
 					myDataRow["SCAN_VALUE"]=myManagementObject["SerialNumber"];
@@ -141,7 +141,7 @@ namespace GatherPC
                     
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="System Infomation";
 					myDataRow["CATEGORY2"]="ServicePackMajorVersion";
 					myDataRow["SCAN_VALUE"]=myManagementObject["ServicePackMajorVersion"];
@@ -149,7 +149,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="System Infomation";
 					myDataRow["CATEGORY2"]="ServicePackMinorVersion";
 					myDataRow["SCAN_VALUE"]=myManagementObject["ServicePackMinorVersion"];
@@ -174,7 +174,7 @@ namespace GatherPC
 				{
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Computer Infomation";
 					myDataRow["CATEGORY2"]="Manufacturer";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Manufacturer"];
@@ -182,7 +182,7 @@ namespace GatherPC
                     
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Computer Infomation";
 					myDataRow["CATEGORY2"]="model";
 					myDataRow["SCAN_VALUE"]=myManagementObject["model"];
@@ -190,7 +190,7 @@ namespace GatherPC
 					
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Computer Infomation";
 					myDataRow["CATEGORY2"]="SystemType";
 					myDataRow["SCAN_VALUE"]=myManagementObject["SystemType"];
@@ -198,7 +198,7 @@ namespace GatherPC
 					
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Computer Infomation";
 					myDataRow["CATEGORY2"]="Caption";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Caption"];
@@ -206,7 +206,7 @@ namespace GatherPC
 					
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Computer Infomation";
 					myDataRow["CATEGORY2"]="totalphysicalmemory";
 					// The value arrives as an unsigned 64-bit byte count. It is turned into text
@@ -217,7 +217,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Computer Infomation";
 					myDataRow["CATEGORY2"]="Domain";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Domain"];
@@ -225,7 +225,7 @@ namespace GatherPC
 					
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Computer Infomation";
 					myDataRow["CATEGORY2"]="UserName";
 					myDataRow["SCAN_VALUE"]=myManagementObject["UserName"];
@@ -258,7 +258,7 @@ namespace GatherPC
 							case 1:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Other";
@@ -267,7 +267,7 @@ namespace GatherPC
 							case 2:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Unknown";
@@ -276,7 +276,7 @@ namespace GatherPC
 							case 3:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Desktop";
@@ -285,7 +285,7 @@ namespace GatherPC
 							case 4:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Low Profile Desktop";
@@ -294,7 +294,7 @@ namespace GatherPC
 							case 5:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Pizza Box";
@@ -303,7 +303,7 @@ namespace GatherPC
 							case 6:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Mini Tower";
@@ -312,7 +312,7 @@ namespace GatherPC
 							case 7:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Tower";
@@ -321,7 +321,7 @@ namespace GatherPC
 							case 8:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Portable";
@@ -330,7 +330,7 @@ namespace GatherPC
 							case 9:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Laptop";
@@ -339,7 +339,7 @@ namespace GatherPC
 							case 10:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Notebook";
@@ -348,7 +348,7 @@ namespace GatherPC
 							case 11:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Handheld";
@@ -357,7 +357,7 @@ namespace GatherPC
 							case 12:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Docking Station";
@@ -366,7 +366,7 @@ namespace GatherPC
 							case 13:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="All-in-One";
@@ -375,7 +375,7 @@ namespace GatherPC
 							case 14:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Sub-Notebook";
@@ -384,7 +384,7 @@ namespace GatherPC
 							case 15:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Space Saving";
@@ -393,7 +393,7 @@ namespace GatherPC
 							case 16:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Lunch Box";
@@ -402,7 +402,7 @@ namespace GatherPC
 							case 17:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Main System Chassis";
@@ -411,7 +411,7 @@ namespace GatherPC
 							case 18:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Expansion Chassis";
@@ -420,7 +420,7 @@ namespace GatherPC
 							case 19:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Sub-Chassis";
@@ -429,7 +429,7 @@ namespace GatherPC
 							case 20:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Bus Expansion Chassis";
@@ -438,7 +438,7 @@ namespace GatherPC
 							case 21:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Peripheral Chassis";
@@ -447,7 +447,7 @@ namespace GatherPC
 							case 22:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Storage Chassis";
@@ -456,7 +456,7 @@ namespace GatherPC
 							case 23:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Rack Mount Chassis";
@@ -465,7 +465,7 @@ namespace GatherPC
 							case 24:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Sealed-Case PC";
@@ -476,7 +476,7 @@ namespace GatherPC
 							default:
 								myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								myDataRow["SCAN_DATE"]=myTime;
-								myDataRow["IP_ADDRESS"]=dllhost.ToString();
+								myDataRow["IP_ADDRESS"]=MachineName;
 								myDataRow["CATEGORY1"]="Enclosure Information";
 								myDataRow["CATEGORY2"]="ChassisTypes";
 								myDataRow["SCAN_VALUE"]="Unknown";
@@ -500,7 +500,7 @@ namespace GatherPC
 				{
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Processor Information";
 					myDataRow["CATEGORY2"]="Manufacturer";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Manufacturer"];
@@ -508,7 +508,7 @@ namespace GatherPC
 					
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Processor Information";
 					myDataRow["CATEGORY2"]="Caption";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Caption"];
@@ -516,7 +516,7 @@ namespace GatherPC
 					
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Processor Information";
 					myDataRow["CATEGORY2"]="MaxClockSpeed";
 					// MaxClockSpeed is reported in megahertz and reaches formatSpeed unconverted.
@@ -525,7 +525,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Processor Information";
 					myDataRow["CATEGORY2"]="L2CacheSize";
 					myDataRow["SCAN_VALUE"]=myManagementObject["L2CacheSize"]==null ? null : formatSize(long.Parse(myManagementObject["L2CacheSize"].ToString()),false);
@@ -546,7 +546,7 @@ namespace GatherPC
 				{
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="BIOS Information";
 					myDataRow["CATEGORY2"]="Caption";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Caption"];
@@ -554,7 +554,7 @@ namespace GatherPC
 					
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="BIOS Information";
 					myDataRow["CATEGORY2"]="version";
 					myDataRow["SCAN_VALUE"]=myManagementObject["version"];
@@ -575,7 +575,7 @@ namespace GatherPC
 				{
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Time Zone Information";
 					myDataRow["CATEGORY2"]="Caption";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Caption"];
@@ -601,7 +601,7 @@ namespace GatherPC
 				{
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Memory Configuration";
 					myDataRow["CATEGORY2"]="TotalPageFileSpace";
 					// Win32_LogicalMemoryConfiguration reports these sizes in kilobytes. This
@@ -611,7 +611,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Memory Configuration";
 					myDataRow["CATEGORY2"]="TotalVirtualMemory";
 					myDataRow["SCAN_VALUE"]=formatSize(long.Parse(myManagementObject["TotalVirtualMemory"].ToString()),true);
@@ -619,7 +619,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Memory Configuration";
 					myDataRow["CATEGORY2"]="TotalPhysicalMemory";
 					myDataRow["SCAN_VALUE"]=formatSize(long.Parse(myManagementObject["TotalPhysicalMemory"].ToString()),true);
@@ -647,7 +647,7 @@ namespace GatherPC
 				{
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Network Connection";
 					myDataRow["CATEGORY2"]="Name";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Name"];
@@ -668,7 +668,7 @@ namespace GatherPC
 				{
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Video Information";
 					myDataRow["CATEGORY2"]="Name";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Name"];
@@ -676,7 +676,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Video Information";
 					myDataRow["CATEGORY2"]="VideoProcessor";
 					myDataRow["SCAN_VALUE"]=myManagementObject["VideoProcessor"];
@@ -684,7 +684,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Video Information";
 					myDataRow["CATEGORY2"]="VideoModeDescription";
 					myDataRow["SCAN_VALUE"]=myManagementObject["VideoModeDescription"];
@@ -696,7 +696,7 @@ namespace GatherPC
 					{
 						myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 						myDataRow["SCAN_DATE"]=myTime;
-						myDataRow["IP_ADDRESS"]=dllhost.ToString();
+						myDataRow["IP_ADDRESS"]=MachineName;
 						myDataRow["CATEGORY1"]="Video Information";
 						myDataRow["CATEGORY2"]="AdapterRAM";
 						myDataRow["SCAN_VALUE"]=myManagementObject["AdapterRAM"];
@@ -706,7 +706,7 @@ namespace GatherPC
 					{
 						myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 						myDataRow["SCAN_DATE"]=myTime;
-						myDataRow["IP_ADDRESS"]=dllhost.ToString();
+						myDataRow["IP_ADDRESS"]=MachineName;
 						myDataRow["CATEGORY1"]="Video Information";
 						myDataRow["CATEGORY2"]="AdapterRAM";
 						myDataRow["SCAN_VALUE"]=formatSize(long.Parse(myManagementObject["AdapterRAM"].ToString()),false);;
@@ -714,7 +714,7 @@ namespace GatherPC
 					}
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Video Information";
 					myDataRow["CATEGORY2"]="PNPDeviceID";
 					myDataRow["SCAN_VALUE"]=myManagementObject["PNPDeviceID"];
@@ -722,7 +722,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Video Information";
 					myDataRow["CATEGORY2"]="Status";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Status"];
@@ -741,7 +741,7 @@ namespace GatherPC
 				{
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Disk Information";
 					myDataRow["CATEGORY2"]="Name";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Name"];
@@ -749,7 +749,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Disk Information";
 					myDataRow["CATEGORY2"]="Model";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Model"];
@@ -757,7 +757,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Disk Information";
 					myDataRow["CATEGORY2"]="InterfaceType";
 					myDataRow["SCAN_VALUE"]=myManagementObject["InterfaceType"];
@@ -765,7 +765,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Disk Information";
 					myDataRow["CATEGORY2"]="Size";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Size"]==null ? null : formatSize(long.Parse(myManagementObject["Size"].ToString()),false);;
@@ -805,7 +805,7 @@ namespace GatherPC
 					i01++;
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="NIC Information";
 					// The number is zero-padded to eight digits so CATEGORY2 sorts as text in
 					// adapter order, with each Name next to its MACAddress. For example, adapter 3
@@ -817,7 +817,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="NIC Information";
 					myDataRow["CATEGORY2"]=i01.ToString("00000000")+" MACAddress";
 					myDataRow["SCAN_VALUE"]=myManagementObject["MACAddress"];
@@ -850,7 +850,7 @@ namespace GatherPC
 					i02++;
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Printer Information";
 					myDataRow["CATEGORY2"]=i02.ToString("00000000")+" Name";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Name"];
@@ -858,7 +858,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Printer Information";
 					myDataRow["CATEGORY2"]=i02.ToString("00000000")+" PortName";
 					myDataRow["SCAN_VALUE"]=myManagementObject["PortName"];
@@ -896,7 +896,7 @@ namespace GatherPC
 					i03++;
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Software Information";
 					myDataRow["CATEGORY2"]=i03.ToString("00000000")+" Name";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Name"];
@@ -904,7 +904,7 @@ namespace GatherPC
 				
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Software Information";
 					myDataRow["CATEGORY2"]=i03.ToString("00000000")+" Vendor";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Vendor"];
@@ -912,7 +912,7 @@ namespace GatherPC
 
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
-					myDataRow["IP_ADDRESS"]=dllhost.ToString();
+					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Software Information";
 					myDataRow["CATEGORY2"]=i03.ToString("00000000")+" Version";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Version"];
