@@ -21,11 +21,11 @@ namespace GatherPC
 
 		/// <summary>
 		/// Adds rows to the PCINFOMATIONS table, one per property per WMI instance, for each
-		/// category ticked in checkedListBox1. IP_ADDRESS must not be null even for a local scan,
+		/// category ticked in checkedListBox1. host must not be null even for a local scan,
 		/// because every category's status line calls ToString() on it. The parameter is typed
 		/// object, which matches the shape of ParameterizedThreadStart.
 		/// </summary>
-		private void GatherPCInfomation(object IP_ADDRESS)
+		private void GatherPCInfomation(object host)
 		{
 			// Taken once, before any query, so that every row of this call carries the same
 			// SCAN_DATE across all categories. The rows of one scan can then be picked out
@@ -51,7 +51,7 @@ namespace GatherPC
 			}
 			else
 			{
-				MachineName  = IP_ADDRESS.ToString();
+				MachineName  = host.ToString();
 			}
 
 			// Only the remote path can reach this, since "localhost" is never blank. It returns
@@ -103,7 +103,7 @@ namespace GatherPC
 					switch (Convert.ToInt32(checkedListBox1.CheckedIndices[i]))
 					{
 						case 0 :
-							textBox_Status.Text="Getting System Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting System Infomations ..." + host.ToString();
 							query = new ObjectQuery("SELECT * FROM Win32_OperatingSystem");
 
 							// Create the searcher.
@@ -205,7 +205,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 1 :
-							textBox_Status.Text="Getting Computer Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Computer Infomations ..." + host.ToString();
 							query = new ObjectQuery("SELECT * FROM Win32_ComputerSystem");
 
 							// Create the searcher.
@@ -289,7 +289,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 2 :
-							textBox_Status.Text="Getting Processor Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Processor Infomations ..." + host.ToString();
 							// WQL class names are not case-sensitive, so Win32_processor,
 							// Win32_bios and Win32_timezone name the standard classes.
 							query = new ObjectQuery("SELECT * FROM Win32_processor");
@@ -368,7 +368,7 @@ namespace GatherPC
 							break;
 
 						case 3 :
-							textBox_Status.Text="Getting Bios Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Bios Infomations ..." + host.ToString();
 							query = new ObjectQuery("SELECT * FROM Win32_bios");
 
 							// Create the searcher.
@@ -415,7 +415,7 @@ namespace GatherPC
 							break;
                             
 						case 4 :
-							textBox_Status.Text="Getting Time Zone Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Time Zone Infomations ..." + host.ToString();
 							query = new ObjectQuery("SELECT * FROM Win32_timezone");
 
 							// Create the searcher.
@@ -445,7 +445,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 5 :
-							textBox_Status.Text="Getting Memory Configuration Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Memory Configuration Infomations ..." + host.ToString();
 							query = new ObjectQuery("SELECT * FROM Win32_LogicalMemoryConfiguration");
 
 							// Create the searcher.
@@ -503,7 +503,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 6 :
-							textBox_Status.Text="Getting Network Connection Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Network Connection Infomations ..." + host.ToString();
 							// Win32_NetworkConnection lists connections to network resources, not
 							// adapters; adapters come from position 9.
 							query = new ObjectQuery("SELECT * FROM Win32_NetworkConnection");
@@ -535,7 +535,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 7 :
-							textBox_Status.Text="Getting Video Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Video Infomations ..." + host.ToString();
 							query = new ObjectQuery("SELECT * FROM Win32_VideoController");
 
 							// Create the searcher.
@@ -621,7 +621,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 8 :
-							textBox_Status.Text="Getting Disk Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Disk Infomations ..." + host.ToString();
 							query = new ObjectQuery("SELECT * FROM Win32_DiskDrive");
 
 							// Create the searcher.
@@ -675,7 +675,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 9 :
-							textBox_Status.Text="Getting NIC Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting NIC Infomations ..." + host.ToString();
 							query = new ObjectQuery("SELECT * FROM Win32_NetworkAdapter");
 
 							// Create the searcher.
@@ -722,7 +722,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 10 :
-							textBox_Status.Text="Getting Printer Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Printer Infomations ..." + host.ToString();
 							query = new ObjectQuery("SELECT * FROM Win32_Printer");
 
 							// Create the searcher.
@@ -763,7 +763,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 11 :
-							textBox_Status.Text="Getting Software Infomations ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Software Infomations ..." + host.ToString();
 							// Enumerating Win32_Product is slow, and Windows Installer runs a
 							// consistency check on every product it returns. The class only lists
 							// software installed through Windows Installer.
@@ -816,7 +816,7 @@ namespace GatherPC
 							dataGrid1.PerformLayout();
 							break;
 						case 12 :
-							textBox_Status.Text="Getting Enclosure Information ..." + IP_ADDRESS.ToString();
+							textBox_Status.Text="Getting Enclosure Information ..." + host.ToString();
 							// Update() repaints the form at once so the status text is visible
 							// before the blocking query starts. No other category does this.
 							base.Update();
