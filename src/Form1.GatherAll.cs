@@ -799,10 +799,10 @@ namespace GatherPC
 				myCollectionObject=myManagementObjectSearcher.Get();
 				// This counter numbers adapters from 1 in enumeration order and is bumped once per
 				// adapter, before both of its rows.
-				long i01=0;
+				long adapterNumber=0;
 				foreach( ManagementObject myManagementObject in myCollectionObject)
 				{
-					i01++;
+					adapterNumber++;
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
 					myDataRow["IP_ADDRESS"]=MachineName;
@@ -811,7 +811,7 @@ namespace GatherPC
 					// adapter order, with each Name next to its MACAddress. For example, adapter 3
 					// gives "00000003 Name", and adapter 10 gives "00000010 Name", which sorts
 					// after "00000009". Unpadded, "10" would sort before "9".
-					myDataRow["CATEGORY2"]=i01.ToString("00000000")+" Name";
+					myDataRow["CATEGORY2"]=adapterNumber.ToString("00000000")+" Name";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Name"];
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);				
 
@@ -819,7 +819,7 @@ namespace GatherPC
 					myDataRow["SCAN_DATE"]=myTime;
 					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="NIC Information";
-					myDataRow["CATEGORY2"]=i01.ToString("00000000")+" MACAddress";
+					myDataRow["CATEGORY2"]=adapterNumber.ToString("00000000")+" MACAddress";
 					myDataRow["SCAN_VALUE"]=myManagementObject["MACAddress"];
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);				
 
@@ -844,15 +844,15 @@ namespace GatherPC
 				myManagementObjectSearcher= new ManagementObjectSearcher(myManagementScope,myObjectQuery);
 				myCollectionObject=myManagementObjectSearcher.Get();
 				// Printers use the same numbering scheme, restarted at 1.
-				long i02=0;
+				long printerNumber=0;
 				foreach( ManagementObject myManagementObject in myCollectionObject)
 				{
-					i02++;
+					printerNumber++;
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
 					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Printer Information";
-					myDataRow["CATEGORY2"]=i02.ToString("00000000")+" Name";
+					myDataRow["CATEGORY2"]=printerNumber.ToString("00000000")+" Name";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Name"];
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);				
 
@@ -860,7 +860,7 @@ namespace GatherPC
 					myDataRow["SCAN_DATE"]=myTime;
 					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Printer Information";
-					myDataRow["CATEGORY2"]=i02.ToString("00000000")+" PortName";
+					myDataRow["CATEGORY2"]=printerNumber.ToString("00000000")+" PortName";
 					myDataRow["SCAN_VALUE"]=myManagementObject["PortName"];
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);				
 
@@ -890,15 +890,15 @@ namespace GatherPC
 				myCollectionObject=myManagementObjectSearcher.Get();
 				// Products get the same eight-digit numbering. A count above 99999999 would gain a
 				// ninth digit and no longer sort as text.
-				int i03=0;
+				int productNumber=0;
 				foreach( ManagementObject myManagementObject in myCollectionObject)
 				{
-					i03++;
+					productNumber++;
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 					myDataRow["SCAN_DATE"]=myTime;
 					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Software Information";
-					myDataRow["CATEGORY2"]=i03.ToString("00000000")+" Name";
+					myDataRow["CATEGORY2"]=productNumber.ToString("00000000")+" Name";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Name"];
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);
 				
@@ -906,7 +906,7 @@ namespace GatherPC
 					myDataRow["SCAN_DATE"]=myTime;
 					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Software Information";
-					myDataRow["CATEGORY2"]=i03.ToString("00000000")+" Vendor";
+					myDataRow["CATEGORY2"]=productNumber.ToString("00000000")+" Vendor";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Vendor"];
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);
 
@@ -914,7 +914,7 @@ namespace GatherPC
 					myDataRow["SCAN_DATE"]=myTime;
 					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Software Information";
-					myDataRow["CATEGORY2"]=i03.ToString("00000000")+" Version";
+					myDataRow["CATEGORY2"]=productNumber.ToString("00000000")+" Version";
 					myDataRow["SCAN_VALUE"]=myManagementObject["Version"];
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);
 

@@ -98,8 +98,8 @@ namespace GatherPC
 				{
 					// Positions above 12 match no case and add nothing. Variables declared
 					// directly in a case section share the single scope of this switch. That is
-					// why each numbered category uses its own counter name (_count1, _count2,
-					// _count) instead of reusing one.
+					// why each numbered category uses its own counter name (adapterNumber,
+					// printerNumber, productNumber) instead of reusing one.
 					switch (Convert.ToInt32(checkedListBox1.CheckedIndices[i]))
 					{
 						case 0 :
@@ -689,16 +689,16 @@ namespace GatherPC
 							// whereas "2 Name" would sort after "10 Name". The prefix also keeps
 							// each adapter's Name and MACAddress rows together and apart from the
 							// next adapter's.
-							long _count1=0;
+							long adapterNumber=0;
 
 							foreach (ManagementObject queryResult in queryResults)
 							{
-								_count1=_count1 + 1;
+								adapterNumber=adapterNumber + 1;
 								DataRow _tempDataRow1 = ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								_tempDataRow1["SCAN_DATE"]=DT_MACHINESCAN;
 								_tempDataRow1["IP_ADDRESS"]=MachineName.ToString();
 								_tempDataRow1["CATEGORY1"]="NIC Information";
-								_tempDataRow1["CATEGORY2"]= _count1.ToString("00000000") + " Name";
+								_tempDataRow1["CATEGORY2"]= adapterNumber.ToString("00000000") + " Name";
 								_tempDataRow1["SCAN_VALUE"]=queryResult["Name"];
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
 
@@ -706,7 +706,7 @@ namespace GatherPC
 								_tempDataRow1["SCAN_DATE"]=DT_MACHINESCAN;
 								_tempDataRow1["IP_ADDRESS"]=MachineName.ToString();
 								_tempDataRow1["CATEGORY1"]="NIC Information";
-								_tempDataRow1["CATEGORY2"]= _count1.ToString("00000000") + " MACAddress";
+								_tempDataRow1["CATEGORY2"]= adapterNumber.ToString("00000000") + " MACAddress";
 								_tempDataRow1["SCAN_VALUE"]=queryResult["MACAddress"];
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
 							}
@@ -730,16 +730,16 @@ namespace GatherPC
 
 							queryResults = searcher.Get();
 
-							long _count2=0;
+							long printerNumber=0;
 
 							foreach (ManagementObject queryResult in queryResults)
 							{
-								_count2=_count2 + 1;
+								printerNumber=printerNumber + 1;
 								DataRow _tempDataRow1 = ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								_tempDataRow1["SCAN_DATE"]=DT_MACHINESCAN;
 								_tempDataRow1["IP_ADDRESS"]=MachineName.ToString();
 								_tempDataRow1["CATEGORY1"]="Printer Information";
-								_tempDataRow1["CATEGORY2"]= _count2.ToString("00000000") + " Name";
+								_tempDataRow1["CATEGORY2"]= printerNumber.ToString("00000000") + " Name";
 								_tempDataRow1["SCAN_VALUE"]=queryResult["Name"];
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
 
@@ -747,7 +747,7 @@ namespace GatherPC
 								_tempDataRow1["SCAN_DATE"]=DT_MACHINESCAN;
 								_tempDataRow1["IP_ADDRESS"]=MachineName.ToString();
 								_tempDataRow1["CATEGORY1"]="Printer Information";
-								_tempDataRow1["CATEGORY2"]= _count2.ToString("00000000") + " PortName";
+								_tempDataRow1["CATEGORY2"]= printerNumber.ToString("00000000") + " PortName";
 								_tempDataRow1["SCAN_VALUE"]=queryResult["PortName"];
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
 							}
@@ -775,16 +775,16 @@ namespace GatherPC
 							queryResults = searcher.Get();
 
 
-							long _count = 0;
+							long productNumber = 0;
 
 							foreach (ManagementObject queryResult in queryResults)
 							{
-								_count=_count + 1;
+								productNumber=productNumber + 1;
 								DataRow _tempDataRow1 = ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
 								_tempDataRow1["SCAN_DATE"]=DT_MACHINESCAN;
 								_tempDataRow1["IP_ADDRESS"]=MachineName.ToString();
 								_tempDataRow1["CATEGORY1"]="Software Information";
-								_tempDataRow1["CATEGORY2"]= _count.ToString("00000000") + " Name";
+								_tempDataRow1["CATEGORY2"]= productNumber.ToString("00000000") + " Name";
 								_tempDataRow1["SCAN_VALUE"]=queryResult["Name"];
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
 
@@ -792,7 +792,7 @@ namespace GatherPC
 								_tempDataRow1["SCAN_DATE"]=DT_MACHINESCAN;
 								_tempDataRow1["IP_ADDRESS"]=MachineName.ToString();
 								_tempDataRow1["CATEGORY1"]="Software Information";
-								_tempDataRow1["CATEGORY2"]= _count.ToString("00000000") + " Vendor";
+								_tempDataRow1["CATEGORY2"]= productNumber.ToString("00000000") + " Vendor";
 								_tempDataRow1["SCAN_VALUE"]=queryResult["Vendor"];
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
 
@@ -800,7 +800,7 @@ namespace GatherPC
 								_tempDataRow1["SCAN_DATE"]=DT_MACHINESCAN;
 								_tempDataRow1["IP_ADDRESS"]=MachineName.ToString();
 								_tempDataRow1["CATEGORY1"]="Software Information";
-								_tempDataRow1["CATEGORY2"]= _count.ToString("00000000") + " Version";
+								_tempDataRow1["CATEGORY2"]= productNumber.ToString("00000000") + " Version";
 								_tempDataRow1["SCAN_VALUE"]=queryResult["Version"];
 								ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(_tempDataRow1);
 							}
