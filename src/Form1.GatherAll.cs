@@ -709,7 +709,7 @@ namespace GatherPC
 						myDataRow["IP_ADDRESS"]=MachineName;
 						myDataRow["CATEGORY1"]="Video Information";
 						myDataRow["CATEGORY2"]="AdapterRAM";
-						myDataRow["SCAN_VALUE"]=formatSize(long.Parse(myManagementObject["AdapterRAM"].ToString()),false);;
+						myDataRow["SCAN_VALUE"]=formatSize(long.Parse(myManagementObject["AdapterRAM"].ToString()),false);
 						ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);				
 					}
 					myDataRow=ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].NewRow();
@@ -768,7 +768,7 @@ namespace GatherPC
 					myDataRow["IP_ADDRESS"]=MachineName;
 					myDataRow["CATEGORY1"]="Disk Information";
 					myDataRow["CATEGORY2"]="Size";
-					myDataRow["SCAN_VALUE"]=myManagementObject["Size"]==null ? null : formatSize(long.Parse(myManagementObject["Size"].ToString()),false);;
+					myDataRow["SCAN_VALUE"]=myManagementObject["Size"]==null ? null : formatSize(long.Parse(myManagementObject["Size"].ToString()),false);
 					ds_PCINFOMATIONS1.Tables["PCINFOMATIONS"].Rows.Add(myDataRow);				
 				}
 
