@@ -45,7 +45,7 @@ namespace GatherPC
 
 			// When the local option is chosen, the argument is ignored for the connection but
 			// still appears in the status text.
-			if ((radioMachine.Checked == true))
+			if (radioMachine.Checked)
 			{
 				MachineName  = "localhost";
 			}
@@ -66,7 +66,7 @@ namespace GatherPC
 			// under the identity of the current process. WMI refuses explicit credentials on a
 			// local connection. With the local option chosen, the user ID must be left blank or
 			// the first query throws a ManagementException.
-			if ((textUserID.Text.Trim().Length > 0))
+			if (textUserID.Text.Trim().Length > 0)
 			{
 				options.Username=textUserID.Text;
 				// The password is passed as typed. The user ID is trimmed only for the test above
@@ -100,7 +100,7 @@ namespace GatherPC
 					// directly in a case section share the single scope of this switch. That is
 					// why each numbered category uses its own counter name (adapterNumber,
 					// printerNumber, productNumber) instead of reusing one.
-					switch (Convert.ToInt32(checkedListBox1.CheckedIndices[i]))
+					switch (checkedListBox1.CheckedIndices[i])
 					{
 						case 0 :
 							textBox_Status.Text="Getting System Infomations ..." + host.ToString();
@@ -831,14 +831,14 @@ namespace GatherPC
 							{
 								// ChassisTypes is an array, and every entry adds its own row. An
 								// enclosure reporting two types gets two ChassisTypes rows.
-								ushort[] tempChassis = queryResult.Properties["ChassisTypes"].Value as ushort[];
+								ushort[] chassisTypes = queryResult.Properties["ChassisTypes"].Value as ushort[];
 
-								for (int j=0; j < tempChassis.Length; j++)
+								for (int j=0; j < chassisTypes.Length; j++)
 								{
 									// Codes 1 to 24 get fixed names. Any other code falls to
 									// default and shows as "Unknown", the same text as code 2, so
 									// the two cannot be told apart in the table.
-									switch (tempChassis[j])
+									switch (chassisTypes[j])
 									{
 										case 1:
 											// This declaration is in scope for every section of
