@@ -33,6 +33,7 @@ namespace System.Management
     {
         readonly string path;
         readonly ConnectionOptions options;
+        List<ManagementObject> instances;
 
         public ManagementScope(string path, ConnectionOptions options)
         {
@@ -40,9 +41,12 @@ namespace System.Management
             this.options = options;
         }
 
-        // Connects as WMI does on the first query, and reads every instance of the host.
+        // Connects as WMI does on the first query, and reads every instance of the host; later
+        // queries on the same scope use what was read.
         internal List<ManagementObject> Connect()
         {
+            if (instances != null)
+                return instances;
             string host = path.TrimStart('\\').Split('\\')[0];
             if ((host.Equals("localhost", StringComparison.OrdinalIgnoreCase) || host == ".") && options.Username != null)
                 throw new ManagementException("User credentials cannot be used for local connections");
@@ -50,7 +54,7 @@ namespace System.Management
             if (!string.IsNullOrEmpty(folder) && Directory.Exists(folder))
                 foreach (string file in Directory.GetFiles(folder))
                     if (Path.GetFileName(file).Equals(host + ".wmi", StringComparison.OrdinalIgnoreCase))
-                        return Read(file);
+                        return instances = Read(file);
             throw new COMException("The RPC server is unavailable.", unchecked((int)0x800706BA));
         }
 
