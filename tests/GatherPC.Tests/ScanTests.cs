@@ -94,6 +94,9 @@ Version=19.00
         public void Dispose()
         {
             form.Dispose();
+            // Frees the drawing objects left for the finalizer now, not while the next test draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Directory.Delete(folder, true);
         }
 
@@ -127,27 +130,28 @@ Version=19.00
         }
 
         // Clicks, closes the message box that the scan then shows, on whichever thread shows it,
-        // and gives its text.
+        // and gives its text. A thread of its own finds the box and has the box's thread close it,
+        // so that no two threads drive the forms at once.
         static string CloseMessageBox(Button button)
         {
             string text = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
+            Thread closer = new Thread(delegate ()
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm");
-                if (box == null || text != null)
-                    return;
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                box.Invoke(new Action(box.Close));
-            };
-            timer.Start();
+                for (int waited = 0; text == null && waited < 10000; waited += 10)
+                {
+                    Thread.Sleep(10);
+                    // By index: an enumerator throws when the box's thread adds the box meanwhile.
+                    FormCollection forms = Application.OpenForms;
+                    Form box = Enumerable.Range(0, forms.Count).Select(i => forms[i]).FirstOrDefault(open => open.GetType().Name == "MessageBoxForm");
+                    if (box == null || !box.IsHandleCreated)
+                        continue;
+                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Invoke(new Action(box.Close));
+                }
+            });
+            closer.Start();
             button.PerformClick();
-            for (int waited = 0; text == null && waited < 10000; waited += 10)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            timer.Stop();
+            closer.Join();
             return text;
         }
 
